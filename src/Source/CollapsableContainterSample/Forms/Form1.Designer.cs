@@ -74,7 +74,7 @@ namespace CollapsableContainterSample
 			this.sccContacts.Size = new System.Drawing.Size(243, 253);
 			this.sccContacts.TabIndex = 0;
 			this.sccContacts.UseEntireHeaderAsButton = true;
-			this.sccContacts.ActionItemClicked += new MicroFour.StrataFrame.UI.Windows.Forms.StrataCollapsableContainer.ActionItemClickedHandler(this.strataCollapsableContainer1_ActionItemClicked);
+			this.sccContacts.ActionItemClicked += new MicroFour.StrataFrame.UI.Windows.Forms.StrataCollapsableContainer.ActionItemClickedHandler(this.sccContacts_ActionItemClicked);
 			// 
 			// tvOne
 			// 

@@ -35,7 +35,7 @@ namespace CollapsableContainterSample
 
 		#region Events
 
-		private void strataCollapsableContainer1_ActionItemClicked(object sender, CollapsableActionItemClickedEventArgs e)
+		private void sccContacts_ActionItemClicked(object sender, CollapsableActionItemClickedEventArgs e)
 		{
 			//Show message when clicking the add contact item
 			if (e.Item.Key.Equals("Add", StringComparison.OrdinalIgnoreCase))
